@@ -7,8 +7,8 @@ using Microsoft.Xna.Framework.Content;
 namespace GameDemo
 {
     /// <summary>
-    /// Land area with an owner id, Attribute values and an animated sprite; area is never filled
-    /// here.
+    /// Land area with an owner id, Attribute values and an animated sprite; area holds the drawn
+    /// frame, relative to position.
     /// </summary>
     class District
     {
@@ -27,22 +27,25 @@ namespace GameDemo
             this.texture = texture;
             this.attribute = attribute;
              animation = new Animation(texture, 0.1f, true);
-            // Leaves area unassigned, since initArea does nothing.
             initArea();
         }
         private void initArea()
         {
+            area = new ArrayList();
+            area.Add(new Rectangle(0, 0, animation.FrameWidth, animation.FrameHeight));
         }
         public bool isInside(Vector2 point)
         {
-            
-            // Returns true for every point, so every district counts as containing any position.
-            return true;
+            foreach (Rectangle rectangle in area)
+                if (rectangle.Contains(point - position))
+                    return true;
+            return false;
         }
         public void setTexture(Texture2D texture)
         {
             this.texture = texture;
             animation.Texture = texture;
+            initArea();
         }
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch)
        {

@@ -103,11 +103,11 @@ namespace GameDemo
         {
             GraphicsDevice.Clear(Color.CornflowerBlue);
 
-            // Mouse is drawn before the card, so with default sorting the card appears above the
-            // cursor where they overlap.
+            // Mouse is drawn after the card, so with default sorting the cursor appears above the
+            // card where they overlap.
             spriteBatch.Begin();
-            mouse.Draw(gameTime, spriteBatch);
             bcard.Draw(gameTime, spriteBatch);
+            mouse.Draw(gameTime, spriteBatch);
             spriteBatch.End();
             base.Draw(gameTime);
         }

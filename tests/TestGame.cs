@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Reflection;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
 
 namespace GameDemo.Tests
 {
@@ -45,6 +47,11 @@ namespace GameDemo.Tests
             }
         }
 
+        public MyMouse Mouse
+        {
+            get { return (MyMouse)typeof(Game1).GetField("mouse", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this); }
+        }
+
         /// <summary>
         /// The pixel at (x, y) of the back buffer.
         /// </summary>
@@ -53,6 +60,19 @@ namespace GameDemo.Tests
             Color[] pixel = new Color[1];
             GraphicsDevice.GetBackBufferData(new Rectangle(x, y, 1, 1), pixel, 0, 1);
             return pixel[0];
+        }
+
+        /// <summary>
+        /// A one-row strip of 8x8 frames, one plain colour each.
+        /// </summary>
+        public Texture2D Strip(params Color[] frames)
+        {
+            Texture2D strip = new Texture2D(GraphicsDevice, 8 * frames.Length, 8);
+            Color[] data = new Color[strip.Width * strip.Height];
+            for (int i = 0; i < data.Length; i++)
+                data[i] = frames[i % strip.Width / 8];
+            strip.SetData(data);
+            return strip;
         }
 
         /// <summary>
