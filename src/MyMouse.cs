@@ -45,6 +45,7 @@ namespace GameDemo
             position =new Vector2(0, 0);
             prestate = ButtonState.Released;
             curstate = ButtonState.Released;
+            state = MyMouseState.LeftButtonReleased;
             texture = content.Load<Texture2D>("Arrow");
 
         }
