@@ -11,7 +11,7 @@ namespace GameDemo
     class BaseCard
     {
         private Animation animation;
-        private AnimationPlayer spirite;
+        private AnimationPlayer sprite;
         public int height;
         public int width;
         public Vector2 position;
@@ -29,12 +29,12 @@ namespace GameDemo
         }
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch)
         {
-            spirite.Draw(gameTime, spriteBatch, position, SpriteEffects.None);
+            sprite.Draw(gameTime, spriteBatch, position, SpriteEffects.None);
         }
 
         public void Update(GameTime gameTime)
         {
-            spirite.PlayAnimation(animation);
+            sprite.PlayAnimation(animation);
         }
         public void setTexture(Texture2D texture)
         {
