@@ -17,12 +17,12 @@ namespace GameDemo
         SpriteBatch spriteBatch;
 
         private MyMouse mouse;
-        private ActionCard bcard;
-        Texture2D te;
+        private ActionCard actionCard;
+        Texture2D cardTexture;
         /// <summary>
         /// A struct, so it needs no construction before its properties are assigned in LoadContent.
         /// </summary>
-        Attribute a;
+        Attribute attribute;
         public Game1()
             : base()
         {
@@ -55,16 +55,16 @@ namespace GameDemo
             // Passes the game's services so the cursor can create its own ContentManager for its
             // textures.
             mouse= new MyMouse(Services);
-            a.Energy = 0;
-            a.Economy = 0;
-            a.Ecology = 0;
+            attribute.Energy = 0;
+            attribute.Economy = 0;
+            attribute.Ecology = 0;
             // The cursor texture is reused as the card's image; with a square frame of height h,
             // the card shows width / h frames.
-            te = Content.Load<Texture2D>("Arrow");
+            cardTexture = Content.Load<Texture2D>("Arrow");
             // Built here, not in the constructor, because loading textures needs the graphics
             // device, which is ready only by LoadContent.
-            bcard = new ActionCard(0,0,te);
-            bcard.position = new Vector2(100,100);
+            actionCard = new ActionCard(0,0,cardTexture);
+            actionCard.position = new Vector2(100,100);
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace GameDemo
          // The card's Update must run before its first Draw, or its AnimationPlayer throws for
          // having no animation.
          mouse.Update(gameTime);
-            bcard.Update(gameTime);
+            actionCard.Update(gameTime);
             base.Update(gameTime);
         }
 
@@ -106,7 +106,7 @@ namespace GameDemo
             // Mouse is drawn after the card, so with default sorting the cursor appears above the
             // card where they overlap.
             spriteBatch.Begin();
-            bcard.Draw(gameTime, spriteBatch);
+            actionCard.Draw(gameTime, spriteBatch);
             mouse.Draw(gameTime, spriteBatch);
             spriteBatch.End();
             base.Draw(gameTime);
