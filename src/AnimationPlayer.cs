@@ -38,7 +38,7 @@ namespace GameDemo
         /// </summary>
         public Vector2 Origin
         {
-            get { return new Vector2(0,0); }
+            get { return Vector2.Zero; }
         }
 
         public void PlayAnimation(Animation animation)
@@ -82,7 +82,7 @@ namespace GameDemo
            
             // Frame width is taken as the texture height, so frame 2 of a 32-pixel-high strip
             // starts at x = 64.
-            Rectangle source = new Rectangle((int)FrameIndex*Animation.Texture.Height, 0, Animation.Texture.Height, Animation.Texture.Height);
+            Rectangle source = new Rectangle(FrameIndex*Animation.Texture.Height, 0, Animation.Texture.Height, Animation.Texture.Height);
 
             
             spriteBatch.Draw(Animation.Texture, position, source, Color.White,

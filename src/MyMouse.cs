@@ -42,7 +42,7 @@ namespace GameDemo
             // Owns a separate ContentManager rooted at "Content", so the cursor textures load
             // independently of the game's own manager.
             content = new ContentManager(serviceProvider, "Content");
-            position =new Vector2(0, 0);
+            position = Vector2.Zero;
             prestate = ButtonState.Released;
             curstate = ButtonState.Released;
             state = MyMouseState.LeftButtonReleased;
