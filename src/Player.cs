@@ -11,7 +11,7 @@ namespace GameDemo
         public int id;
         public int manufacturingNum;
         public int powerStationNum;
-        public int foreseNum;
+        public int forestNum;
         public int moneyCardNum;
         public int carbonCardNum;
         public int buyLandCardNum;
@@ -26,7 +26,7 @@ namespace GameDemo
         {
             manufacturingNum=0;
             powerStationNum=0;
-          foreseNum=0;
+          forestNum=0;
           moneyCardNum=0;
           carbonCardNum=0;
           buyLandCardNum=0;
