@@ -5,11 +5,11 @@ using Microsoft.Xna.Framework.Content;
 namespace GameDemo
 {
     /// <summary>
-    /// Card holding a value in tun on top of the base card sprite.
+    /// Card holding a carbon amount in tons on top of the base card sprite.
     /// </summary>
     class CarbonCard : BaseCard
     {
-        public int tun;
-        public CarbonCard(int tun, Texture2D texture): base(texture) { this.tun = tun; }
+        public int tons;
+        public CarbonCard(int tons, Texture2D texture): base(texture) { this.tons = tons; }
     }
 }
